@@ -94,9 +94,7 @@ public class MainMenu1 : MonoBehaviour
         {
 				LockImages [2].SetActive (false); 
         }
-        // This key has two spaces before 4, so it only matches a value saved under that exact
-        // spelling.
-        if(PlayerPrefs.GetInt("Level  4")==5)
+        if(PlayerPrefs.GetInt("Level 4")==5)
         {
 				LockImages [3].SetActive (false); 
         }
