@@ -52,7 +52,7 @@ namespace UnityEngine
 		// There is no clock here, so the named method runs at once.
 		public void Invoke(string methodName, float time)
 		{
-			GetType().GetMethod(methodName, AnyInstance).Invoke(this, null);
+			Receive(methodName, null);
 		}
 
 		// Runs the routine up to its first yield; nothing resumes it.
