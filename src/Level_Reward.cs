@@ -4,7 +4,6 @@ using DG.Tweening;
 using UnityEngine.SceneManagement;
 public class Level_Reward : MonoBehaviour
 {
-    private int reward;
     private int rewardwin = 25000;
     private int rewardwinsmall = 15000;
    
@@ -30,19 +29,13 @@ public class Level_Reward : MonoBehaviour
         {
             Debug.Log("saas");
             // GetInt returns 0 when no coins are saved yet.
-            reward = PlayerPrefs.GetInt("coins");
-            reward = reward + rewardwin;
-           
-            PlayerPrefs.SetInt("coins", reward);
+            PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + rewardwin);
         }
 
         if (scr.hitpoints < 50f)
         {
             Debug.Log("aaa");
-            reward = PlayerPrefs.GetInt("coins");
-            reward = reward + rewardwinsmall;
-           
-            PlayerPrefs.SetInt("coins", reward);
+            PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + rewardwinsmall);
         }
     }
 }
